@@ -10,7 +10,7 @@ public class PlayerControllerEar : MonoBehaviour
 
 	void OnCollisionEnter2D(Collision2D coll)
 	{
-		if (coll.gameObject.tag == "Trou" || coll.gameObject.tag == "Ennemi")
+		if (isAlive && (coll.gameObject.tag == "Trou" || coll.gameObject.tag == "Ennemi"))
 		{
 			timeDead = Time.time;
 			isAlive = false;

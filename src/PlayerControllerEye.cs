@@ -88,7 +88,7 @@ public class PlayerControllerEye : MonoBehaviour
 
 	void OnCollisionEnter2D(Collision2D coll)
 	{
-		if (coll.gameObject.tag == "Trou" || coll.gameObject.tag == "Ennemi")
+		if (isAlive && (coll.gameObject.tag == "Trou" || coll.gameObject.tag == "Ennemi"))
 		{
 			timeDead = Time.time;
 			isAlive = false;
@@ -107,7 +107,7 @@ public class PlayerControllerEye : MonoBehaviour
 
 	void MeurtEar()
 	{
-		timeDead = Time.time;
+		earManage.timeDead = Time.time;
 		deadScreenEar.GetComponent<SpriteRenderer>().color = new Color(255f, 255f, 255f, 255f);
 	}
 }
